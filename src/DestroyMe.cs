@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class DestroyMe : MonoBehaviour {
+	
+	public void destroyMe ()
+	{
+		Destroy(gameObject);
+	}
+
+}
