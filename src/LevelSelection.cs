@@ -16,7 +16,7 @@ public class LevelSelection : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		if(PlayerPrefs.GetInt("soundOnOff")==(int)0)
+		if(PlayerPrefs.GetInt("soundOnOff")==0)
 		{
 			if(AudioListener.pause==true)
 			{
@@ -32,7 +32,7 @@ public class LevelSelection : MonoBehaviour
 		for(int i=0;i<btnContainer.gameObject.transform.childCount;i++)
 		{
 			btnContainer.gameObject.transform.GetChild(i).transform.GetChild(0).GetComponent<Text>().text=string.Empty+(i+1);
-			if(i!=(int)0)
+			if(i!=0)
 			{
 				btnContainer.gameObject.transform.GetChild(i).GetComponent<Button>().interactable=false;
 			}
@@ -62,14 +62,14 @@ public class LevelSelection : MonoBehaviour
 		for(int i=0;i<btnContainer.gameObject.transform.childCount;i++)
 		{
 			btnContainer.gameObject.transform.GetChild(i).gameObject.SetActive(false);
-			if(level==(int)1)
+			if(level==1)
 			{
 				if(i<10)
 				{
 					btnContainer.gameObject.transform.GetChild(i).gameObject.SetActive(true);
 				}
 			}
-			else if(level==(int)2)
+			else if(level==2)
 			{
 				if(i>=10 )
 				{
@@ -95,7 +95,7 @@ public class LevelSelection : MonoBehaviour
 		{
 
 			LevelNumber--;
-			levelBttn((int)1);
+			levelBttn(1);
 		}
 	}
 
@@ -105,7 +105,7 @@ public class LevelSelection : MonoBehaviour
 		{
 			
 			LevelNumber++;
-			levelBttn((int)2);
+			levelBttn(2);
 		}
 	}
 

@@ -55,7 +55,7 @@ public class UIHandler : MonoBehaviour {
 		bool show=false;
 		for(int i=0;i<vehicleControll.Length;i++)
 		{
-			show=state==(int)0?false:true;
+			show=state==0?false:true;
 			vehicleControll[i].SetActive(show);
 		}
 	}
