@@ -52,11 +52,9 @@ public class UIHandler : MonoBehaviour {
 
 	public void gameControll(int state)
 	{
-		bool show=false;
 		for(int i=0;i<vehicleControll.Length;i++)
 		{
-			show=state==0?false:true;
-			vehicleControll[i].SetActive(show);
+			vehicleControll[i].SetActive(state!=0);
 		}
 	}
 
