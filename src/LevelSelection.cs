@@ -31,7 +31,7 @@ public class LevelSelection : MonoBehaviour
 		transform.GetComponent<AudioSource>().enabled=true;
 		for(int i=0;i<btnContainer.gameObject.transform.childCount;i++)
 		{
-			btnContainer.gameObject.transform.GetChild(i).transform.GetChild(0).GetComponent<Text>().text=string.Empty+(i+1);
+			btnContainer.gameObject.transform.GetChild(i).transform.GetChild(0).GetComponent<Text>().text=(i+1).ToString();
 			if(i!=0)
 			{
 				btnContainer.gameObject.transform.GetChild(i).GetComponent<Button>().interactable=false;
