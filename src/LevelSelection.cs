@@ -117,8 +117,8 @@ public class LevelSelection : MonoBehaviour
 	
 		string name = eventData.selectedObject.name;
 		string[] parts = name.Split ('_');
-		int a = int.Parse (parts [0]);
-		PlayerPrefs.SetInt("CurrentLevel",a);
+		int level = int.Parse (parts [0]);
+		PlayerPrefs.SetInt("CurrentLevel",level);
 		Application.LoadLevel("Level1");
 	}
 	public void LevelSelection_Back()
