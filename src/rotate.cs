@@ -15,20 +15,20 @@ public class rotate : MonoBehaviour
 	private bool isZooming;
 	private bool rotationLimit=false;
 
-	private float rotationZ;
 	private float rotationY;
+	private float rotationX;
 
 	void Start()
 	{
-		rotationY=this.transform.eulerAngles.x;
-		rotationZ=this.transform.eulerAngles.y;
+		rotationX=this.transform.eulerAngles.x;
+		rotationY=this.transform.eulerAngles.y;
+		if (rotationX > 20)
+		{
+			rotationX-=360;
+		}
 		if (rotationY > 20)
 		{
 			rotationY-=360;
-		}
-		if (rotationZ > 20)
-		{
-			rotationZ-=360;
 		}
 	}
 	
@@ -38,15 +38,15 @@ public class rotate : MonoBehaviour
 		{
 			mouseOrigin = Input.mousePosition;
 			isRotating = true;
-			rotationY=this.transform.eulerAngles.x;
-			rotationZ=this.transform.eulerAngles.y;
+			rotationX=this.transform.eulerAngles.x;
+			rotationY=this.transform.eulerAngles.y;
+			if (rotationX > 20)
+			{
+				rotationX-=360;
+			}
 			if (rotationY > 20)
 			{
 				rotationY-=360;
-			}
-			if (rotationZ > 20)
-			{
-				rotationZ-=360;
 			}
 		}
 
@@ -83,16 +83,16 @@ public class rotate : MonoBehaviour
 			
 			Vector3 pos = MainCamera.ScreenToViewportPoint(Input.mousePosition-mouseOrigin);
 
-			rotationZ+=pos.x*turnSpeed;
-			rotationZ=Mathf.Clamp(rotationZ,-30,30);
+			rotationY+=pos.x*turnSpeed;
+			rotationY=Mathf.Clamp(rotationY,-30,30);
 
 			
 
-			rotationY+=-pos.y*turnSpeed;
-			rotationY=Mathf.Clamp(rotationY,-10,10);
+			rotationX+=-pos.y*turnSpeed;
+			rotationX=Mathf.Clamp(rotationX,-10,10);
 
-			this.transform.localEulerAngles=new Vector3( rotationY ,
-			                                             rotationZ,
+			this.transform.localEulerAngles=new Vector3( rotationX ,
+			                                             rotationY,
 			                                            this.transform.localEulerAngles.z);
 		}
 
